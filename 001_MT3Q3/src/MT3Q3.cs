@@ -7,9 +7,8 @@ namespace MT3Q3
     {
         static void Main(string[] args)
         {
-            // The local shares the class name, so MT3Q3.GetType() here calls through the instance.
-            MT3Q3 MT3Q3 = new MT3Q3();
-            Type t = MT3Q3.GetType();
+            MT3Q3 mt3q3 = new MT3Q3();
+            Type t = mt3q3.GetType();
             Console.Write("\n  name of this class is {0}", t.Name);
             Console.Write("\n  namesapce is {0}",t.Namespace);
             Console.Write("\n  its methods are:");
